@@ -31,7 +31,7 @@ namespace VALDERO.Speargun.Web.Helpers
                 container.AddCssClass("active");
 
             // Build the InnerHTML.
-            container.InnerHtml = helper.ActionLink(linkText, actionName, controllerName);
+            container.InnerHtml = helper.ActionLink(linkText, actionName, controllerName).ToString();
 
             // Normal mode writes both the opening and closing li tags around the link.
             return container.ToString(TagRenderMode.Normal);

@@ -1,0 +1,7 @@
+namespace VALDERO.Speargun.Web.Core {
+    /// <summary>
+    /// The rules of a JQueryTreeView.
+    /// </summary>
+    public class JQueryTreeViewRule {
+    }
+}
