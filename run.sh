@@ -32,7 +32,7 @@ test)
     data=$(mktemp -d)
     start_db "$data" 5434
     trap 'stop_db "$data"; rm -rf "$data"' EXIT
-    mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+    mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
         tests/bin/Debug/net48/VALDERO.Speargun.Web.Tests.dll -noshadow
     ;;
 start)
