@@ -41,7 +41,8 @@ start)
     mkdir -p "$ROOT/.data/web/tmp"
     sed "s#@WEB@#$WEB#; s#@DATA@#$ROOT/.data/web#g" nginx.conf > "$ROOT/.data/web/nginx.conf"
     nginx -c "$ROOT/.data/web/nginx.conf" &
-    trap 'kill %1; stop_db "$ROOT/.data"' EXIT
+    nginx_pid=$!
+    trap 'kill $nginx_pid 2>/dev/null || true; stop_db "$ROOT/.data"' EXIT
     echo "Serving http://127.0.0.1:8080/ (Ctrl+C stops)"
     TMPDIR=$ROOT/.data/web/tmp MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$WEB" /socket=tcp:127.0.0.1:9000
     ;;

@@ -55,9 +55,9 @@ namespace VALDERO.Speargun.Web.Controllers
             else
             {
                 // Rebuilds the drop-down lists with the posted choices preselected, so the
-                // redisplayed form keeps what the user picked. This reads AcquisitionMode and
-                // Currency from the posted entry and throws if either is null.
-                BuildViewData(assetEntry.AcquisitionMode.Appellation, ((DepreciationMode)assetEntry.DepreciationMode).GetTextValue(), assetEntry.Currency.Appellation);
+                // redisplayed form keeps what the user picked. The posted ids serve, as the
+                // entry's AcquisitionMode and Currency are unset when validation failed.
+                BuildViewData(AcquisitionModeId.ToString(), ((DepreciationMode)assetEntry.DepreciationMode).GetTextValue(), DepreciationCurrencyId.ToString());
                 return View();
             }
         }

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="VALDERO.Speargun.Web.MvcApplication" Language="C#" %>
