@@ -44,7 +44,7 @@ start)
     nginx_pid=$!
     trap 'kill $nginx_pid 2>/dev/null || true; stop_db "$ROOT/.data"' EXIT
     echo "Serving http://127.0.0.1:8080/ (Ctrl+C stops)"
-    TMPDIR=$ROOT/.data/web/tmp MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$WEB" /socket=tcp:127.0.0.1:9000
+    TMPDIR=$ROOT/.data/web/tmp fastcgi-mono-server4 /applications=/:"$WEB" /socket=tcp:127.0.0.1:9000
     ;;
 *)
     echo "usage: bash run.sh test|start" >&2; exit 2
