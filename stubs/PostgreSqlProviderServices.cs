@@ -47,8 +47,6 @@ namespace PostgreSqlEntityProvider {
             switch (((PrimitiveType)edmType.EdmType).PrimitiveTypeKind) {
                 case PrimitiveTypeKind.Guid: name = "uuid"; break;
                 case PrimitiveTypeKind.Int32: name = "integer"; break;
-                case PrimitiveTypeKind.Int64: name = "bigint"; break;
-                case PrimitiveTypeKind.Boolean: name = "boolean"; break;
                 case PrimitiveTypeKind.String: name = "text"; break;
                 case PrimitiveTypeKind.Decimal: name = "numeric"; break;
                 case PrimitiveTypeKind.DateTime: name = "timestamp"; break;

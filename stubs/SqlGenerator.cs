@@ -26,8 +26,6 @@ namespace PostgreSqlEntityProvider {
             switch (((PrimitiveType)type.EdmType).PrimitiveTypeKind) {
                 case PrimitiveTypeKind.Guid: return DbType.Guid;
                 case PrimitiveTypeKind.Int32: return DbType.Int32;
-                case PrimitiveTypeKind.Int64: return DbType.Int64;
-                case PrimitiveTypeKind.Boolean: return DbType.Boolean;
                 case PrimitiveTypeKind.Decimal: return DbType.Decimal;
                 case PrimitiveTypeKind.DateTime: return DbType.DateTime;
                 default: return DbType.String;
