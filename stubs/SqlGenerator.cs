@@ -50,7 +50,7 @@ namespace PostgreSqlEntityProvider {
                 if (insert.Returning != null)
                     throw new NotSupportedException("Server-generated values");
                 IEnumerable<DbSetClause> clauses = insert.SetClauses.Cast<DbSetClause>();
-                return "INSERT INTO " + table + " (" + string.Join(", ", clauses.Select(c => Quote(((DbPropertyExpression)c.Property).Property.Name)).ToArray())
+                return "INSERT INTO " + table + " (" + string.Join(", ", clauses.Select(c => Column(c)).ToArray())
                     + ") VALUES (" + string.Join(", ", clauses.Select(c => Scalar(c.Value)).ToArray()) + ")";
             }
 
@@ -60,12 +60,16 @@ namespace PostgreSqlEntityProvider {
                     throw new NotSupportedException("Server-generated values");
                 IEnumerable<DbSetClause> clauses = update.SetClauses.Cast<DbSetClause>();
                 return "UPDATE " + table + " AS " + alias + " SET "
-                    + string.Join(", ", clauses.Select(c => Quote(((DbPropertyExpression)c.Property).Property.Name) + " = " + Scalar(c.Value)).ToArray())
+                    + string.Join(", ", clauses.Select(c => Column(c) + " = " + Scalar(c.Value)).ToArray())
                     + " WHERE " + Scalar(update.Predicate);
             }
 
             DbDeleteCommandTree delete = (DbDeleteCommandTree)tree;
             return "DELETE FROM " + table + " AS " + alias + " WHERE " + Scalar(delete.Predicate);
+        }
+
+        private static string Column(DbSetClause clause) {
+            return Quote(((DbPropertyExpression)clause.Property).Property.Name);
         }
 
         private string From(DbExpressionBinding binding) {

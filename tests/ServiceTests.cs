@@ -20,7 +20,7 @@ namespace VALDERO.Speargun.Web.Tests {
         }
 
         /// <summary>A service with its own context, so reads come from the database.</summary>
-        private static SpeargunService Fresh() {
+        internal static SpeargunService Fresh() {
             return new SpeargunService(new ModelStateWrapper(new ModelStateDictionary()));
         }
 

@@ -11,7 +11,6 @@ namespace VALDERO.Speargun.Web.Tests {
     using VALDERO.Speargun.Web.Controllers;
     using VALDERO.Speargun.Web.Helpers;
     using VALDERO.Speargun.Web.Models;
-    using VALDERO.Speargun.Web.Models.Validation;
     using Xunit;
 
     /// <summary>
@@ -61,10 +60,6 @@ namespace VALDERO.Speargun.Web.Tests {
             return Assert.IsType<ViewResult>(result);
         }
 
-        private static SpeargunService Fresh() {
-            return new SpeargunService(new ModelStateWrapper(new ModelStateDictionary()));
-        }
-
         /// <summary>
         /// Renders the tabs in an AppDomain of their own: outside a host, System.Web's link generation
         /// installs its web configuration for the whole domain, which hides the tests' connection string.
@@ -106,7 +101,7 @@ namespace VALDERO.Speargun.Web.Tests {
         public void CreateAssetEntry_RedirectsToDetails_OrShowsTheFormAgainWithItsLists() {
             Currency currency = new Currency { Appellation = "EUR" };
             AcquisitionMode mode = new AcquisitionMode { Appellation = "Purchase" };
-            Assert.True(Fresh().CreateCurrency(currency) && Fresh().CreateAcquisitionMode(mode));
+            Assert.True(ServiceTests.Fresh().CreateCurrency(currency) && ServiceTests.Fresh().CreateAcquisitionMode(mode));
             FormCollection form = new FormCollection {
                 { "Appellation", "Printer" }, { "AcquisitionDate", "2026-02-01" }, { "OriginalValue", "300" }, { "DepreciationMode", "1" },
                 { "DepreciationLife", "4" }, { "DepreciationSalvageValueRate", "0.1" }, { "DepreciationInsertDate", "2026-02-02" }
@@ -115,7 +110,7 @@ namespace VALDERO.Speargun.Web.Tests {
             RedirectToRouteResult redirect = Assert.IsType<RedirectToRouteResult>(controller.Create(
                 Guid.Empty, Guid.Empty, currency.CurrencyId, mode.AcquisitionModeId, Bind<AssetEntry>(controller, form)));
             Assert.Equal("Details", redirect.RouteValues["action"]);
-            Assert.Equal("Printer", Fresh().GetAssetEntry((Guid)redirect.RouteValues["id"]).Appellation);
+            Assert.Equal("Printer", ServiceTests.Fresh().GetAssetEntry((Guid)redirect.RouteValues["id"]).Appellation);
 
             form["Appellation"] = string.Empty;
             controller = new AssetEntryController();
@@ -129,7 +124,7 @@ namespace VALDERO.Speargun.Web.Tests {
 
         [Fact]
         public void AssetEntryDetails_LoadsTheFourNames() {
-            AssetEntry entry = ServiceTests.CreateEntry(Fresh(), Guid.Empty);
+            AssetEntry entry = ServiceTests.CreateEntry(ServiceTests.Fresh(), Guid.Empty);
             AssetEntry model = (AssetEntry)AssertView(new AssetEntryController().Details(entry.AssetEntryId), "AssetEntry", "Details").Model;
             Assert.Equal(new[] { "ROOT", "ROOT", "Purchase", "EUR" },
                 new[] { model.Category.Appellation, model.Department.Appellation, model.AcquisitionMode.Appellation, model.Currency.Appellation });
@@ -144,7 +139,7 @@ namespace VALDERO.Speargun.Web.Tests {
 
             controller = new SystemController();
             Assert.IsType<RedirectToRouteResult>(controller.EditCurrency(currency.CurrencyId, Bind<Currency>(controller, new FormCollection { { "Appellation", "GBP" } })));
-            Assert.Equal("GBP", Fresh().GetCurrency(currency.CurrencyId).Appellation);
+            Assert.Equal("GBP", ServiceTests.Fresh().GetCurrency(currency.CurrencyId).Appellation);
             AssertView(new SystemController().DeleteCurrency(currency.CurrencyId), "System", "DeleteCurrency");
             Assert.IsType<RedirectToRouteResult>(new SystemController().DeleteCurrency(currency.CurrencyId, new Currency()));
             Assert.DoesNotContain((IEnumerable<Currency>)AssertView(new SystemController().IndexCurrency(), "System", "IndexCurrency").Model,
@@ -164,7 +159,7 @@ namespace VALDERO.Speargun.Web.Tests {
 
             controller = new SystemController();
             Assert.IsType<RedirectToRouteResult>(controller.EditAcquisitionMode(mode.AcquisitionModeId, Bind<AcquisitionMode>(controller, new FormCollection { { "Appellation", "Gift" } })));
-            Assert.Equal("Gift", Fresh().GetAcquisitionMode(mode.AcquisitionModeId).Appellation);
+            Assert.Equal("Gift", ServiceTests.Fresh().GetAcquisitionMode(mode.AcquisitionModeId).Appellation);
             AssertView(new SystemController().DeleteAcquisitionMode(mode.AcquisitionModeId), "System", "DeleteAcquisitionMode");
             Assert.IsType<RedirectToRouteResult>(new SystemController().DeleteAcquisitionMode(mode.AcquisitionModeId, new AcquisitionMode()));
             Assert.DoesNotContain((IEnumerable<AcquisitionMode>)AssertView(new SystemController().IndexAcquisitionMode(), "System", "IndexAcquisitionMode").Model,

@@ -21,6 +21,7 @@ namespace VALDERO.Speargun.Web.Models
         private Guid _CategoryId;
         private string _Appellation;
         private string _AssetEntryAdditionalDefinition;
+        private static readonly XmlSerializer DefinitionSerializer = new XmlSerializer(typeof(AssetEntryAdditionalDefinitionSchema));
 
         /// <summary>
         /// Alias of CategoryId that satisfies IHierarchical.
@@ -84,13 +85,12 @@ namespace VALDERO.Speargun.Web.Models
             {
                 if (string.IsNullOrEmpty(AssetEntryAdditionalDefinition))
                     return new AssetEntryAdditionalDefinitionSchema();
-                XmlSerializer serializer = new XmlSerializer(typeof(AssetEntryAdditionalDefinitionSchema));
-                return (AssetEntryAdditionalDefinitionSchema)serializer.Deserialize(new StringReader(AssetEntryAdditionalDefinition));
+                return (AssetEntryAdditionalDefinitionSchema)DefinitionSerializer.Deserialize(new StringReader(AssetEntryAdditionalDefinition));
             }
             set
             {
                 StringWriter writer = new StringWriter();
-                new XmlSerializer(typeof(AssetEntryAdditionalDefinitionSchema)).Serialize(writer, value);
+                DefinitionSerializer.Serialize(writer, value);
                 AssetEntryAdditionalDefinition = writer.ToString();
             }
         }
