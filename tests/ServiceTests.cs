@@ -110,6 +110,11 @@ namespace VALDERO.Speargun.Web.Tests {
             Assert.True(_service.EditAssetEntryAdditional(new AssetEntryAdditional { AssetEntryId = entry.AssetEntryId, Attrib01 = "Grey", Attrib02 = "SN-2" }), Errors());
             values = Fresh().GetAssetEntryAdditional(entry.AssetEntryId);
             Assert.Equal(new[] { "Serial=SN-2", "Colour=Grey" }, values.Select(v => v.Key.Appellation + "=" + v.Value).ToArray());
+
+            // Deleted as a new request would, through a context that has not read the additional row.
+            Assert.True(new SpeargunService(new ModelStateWrapper(_modelState)).DeleteAssetEntry(entry.AssetEntryId), Errors());
+            Assert.Throws<InvalidOperationException>(() => Fresh().GetAssetEntry(entry.AssetEntryId));
+            Assert.Throws<InvalidOperationException>(() => new EntitySpeargunRepository().GetAssetEntryAdditional(entry.AssetEntryId));
         }
 
         [Fact]

@@ -96,6 +96,7 @@ namespace VALDERO.Speargun.Web.Models
 
         public void DeleteAssetEntry(AssetEntry assetEntry)
         {
+            assetEntry.AssetEntryAdditionalReference.Load();
             _entities.DeleteObject(assetEntry);
             _entities.SaveChanges();
         }
