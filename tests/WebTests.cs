@@ -120,6 +120,7 @@ namespace VALDERO.Speargun.Web.Tests {
             Assert.Contains((SelectList)view.ViewData["AcquisitionModeId"], i => i.Selected && i.Value == mode.AcquisitionModeId.ToString());
             Assert.Contains((SelectList)view.ViewData["DepreciationCurrencyId"], i => i.Selected && i.Value == currency.CurrencyId.ToString());
             Assert.Equal(2, ((SelectList)view.ViewData["DepreciationMode"]).Count());
+            Assert.Contains((SelectList)view.ViewData["DepreciationMode"], i => i.Selected && i.Value == "1");
         }
 
         [Fact]

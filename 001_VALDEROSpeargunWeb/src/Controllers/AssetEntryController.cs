@@ -57,7 +57,7 @@ namespace VALDERO.Speargun.Web.Controllers
                 // Rebuilds the drop-down lists with the posted choices preselected, so the
                 // redisplayed form keeps what the user picked. The posted ids serve, as the
                 // entry's AcquisitionMode and Currency are unset when validation failed.
-                BuildViewData(AcquisitionModeId.ToString(), ((DepreciationMode)assetEntry.DepreciationMode).GetTextValue(), DepreciationCurrencyId.ToString());
+                BuildViewData(AcquisitionModeId.ToString(), assetEntry.DepreciationMode.ToString(), DepreciationCurrencyId.ToString());
                 return View();
             }
         }
