@@ -20,7 +20,7 @@ namespace VALDERO.Speargun.Web.Controllers
 
         public ActionResult Details(Guid id)
         {
-            var assetEntry = o.GetAssetEntry(id);
+            var assetEntry = service.GetAssetEntry(id);
             // Each reference is loaded only if it is not already loaded, so the view can read the
             // category, department, acquisition mode and currency without loading them again.
             if (!assetEntry.CategoryReference.IsLoaded) assetEntry.CategoryReference.Load();
@@ -50,7 +50,7 @@ namespace VALDERO.Speargun.Web.Controllers
             // the form.
             assetEntry.EntryCreateBy = new Guid("D40FE998-BC69-411C-9A94-C7FD39D18559");
 
-            if (o.CreateAssetEntry(CategoryId, DepartmentId, DepreciationCurrencyId, AcquisitionModeId, assetEntry))
+            if (service.CreateAssetEntry(CategoryId, DepartmentId, DepreciationCurrencyId, AcquisitionModeId, assetEntry))
                 return RedirectToAction("Details", new {id = assetEntry.AssetEntryId});
             else
             {
@@ -69,9 +69,9 @@ namespace VALDERO.Speargun.Web.Controllers
         /// </summary>
         private void BuildViewData(string acquisitionMode, string selectedDepreciationMode, string currency)
         {
-            ViewData["AcquisitionModeId"] = Core.SelectListBuilder.Create(o.ListAcquisitionModes(), "AcquisitionModeId", "Appellation", acquisitionMode);
+            ViewData["AcquisitionModeId"] = Core.SelectListBuilder.Create(service.ListAcquisitionModes(), "AcquisitionModeId", "Appellation", acquisitionMode);
             ViewData["DepreciationMode"] = Core.SelectListBuilder.Create(typeof(DepreciationMode), selectedDepreciationMode);
-            ViewData["DepreciationCurrencyId"] = Core.SelectListBuilder.Create(o.ListCurrencies(), "CurrencyId", "Appellation", currency);
+            ViewData["DepreciationCurrencyId"] = Core.SelectListBuilder.Create(service.ListCurrencies(), "CurrencyId", "Appellation", currency);
         }
     }
 }

@@ -4,14 +4,14 @@ namespace VALDERO.Speargun.Web.Core {
     using VALDERO.Speargun.Web.Models.Validation;
 
     /// <summary>
-    /// Base of the site's controllers: o is the service, built over this controller's ModelState
-    /// as SystemController's default constructor builds its own.
+    /// Base of the site's controllers: their service, built over this controller's ModelState as
+    /// SystemController's default constructor builds its own.
     /// </summary>
     public class BaseController : Controller {
-        protected ISpeargunService o;
+        protected ISpeargunService service;
 
         public BaseController() {
-            this.o = new SpeargunService(new ModelStateWrapper(this.ModelState));
+            this.service = new SpeargunService(new ModelStateWrapper(this.ModelState));
         }
     }
 }
