@@ -5,8 +5,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$PWD
-WEB=$ROOT/001_VALDEROSpeargunWeb/src
-SCHEMA=$ROOT/002_VALDEROSpeargunWebModels/src/SpeargunModel.sql
+WEB=$ROOT/VALDEROSpeargunWeb
+SCHEMA=$ROOT/VALDEROSpeargunWebModels/SpeargunModel.sql
 PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
 
 # start_db FOLDER PORT: a cluster owned by postgres in FOLDER, on 127.0.0.1:PORT, with the schema loaded once.

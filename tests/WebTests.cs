@@ -55,7 +55,7 @@ namespace VALDERO.Speargun.Web.Tests {
 
         /// <summary>The result is a view whose file the site has.</summary>
         private static ViewResult AssertView(ActionResult result, string controller, string action) {
-            string webRoot = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "001_VALDEROSpeargunWeb", "src");
+            string webRoot = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "VALDEROSpeargunWeb");
             Assert.True(File.Exists(Path.Combine(webRoot, "Views", controller, action + ".aspx")), controller + "/" + action);
             return Assert.IsType<ViewResult>(result);
         }
